@@ -64,4 +64,19 @@ namespace BCMPFileCheckerFixer.My
             }
         }
     }
+
+    [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal sealed class MySettingsProperty
+    {
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Settings")]
+        internal static global::BCMPFileCheckerFixer.My.MySettings Settings
+        {
+            get
+            {
+                return global::BCMPFileCheckerFixer.My.MySettings.Default;
+            }
+        }
+    }
 }
