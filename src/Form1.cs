@@ -368,9 +368,9 @@ namespace BCMPFileCheckerFixer
 				ListBox1.Items.Add("Processing...");
 				// Replace removes every ".Disabled" in the name, not just the ending. For example,
 				// "a.Disabled.Disabled" becomes "a", and the file is renamed to "a.py".
-				string sListFile = myDisabledFile.ToString().Replace(".Disabled", "");
-				string sFilePath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.ToString();
-				string sNewPath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.ToString().Replace(".Disabled", "");
+				string sListFile = myDisabledFile.Name.Replace(".Disabled", "");
+				string sFilePath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.Name;
+				string sNewPath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.Name.Replace(".Disabled", "");
 				ListBox1.Items.Add(sListFile);
 				// This throws if the target name already exists or the file is locked, which stops
 				// the loop with earlier files already renamed.
