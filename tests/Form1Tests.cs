@@ -50,7 +50,7 @@ namespace BCMPFileCheckerFixer.Tests
             }
             Assert.Equal(FormWindowState.Minimized, form.WindowState);
         }
-    
+
         [Fact]
         public void WhereToFixCancelChangesNothing()
         {
