@@ -341,18 +341,16 @@ namespace BCMPFileCheckerFixer
 		private void Button3_Click(System.Object sender, System.EventArgs e)
 		{
 			OpenDirectoryDialog folderDlg = new OpenDirectoryDialog();
-			OpenDirectoryDialog folderDlgRef = folderDlg;
 
-			if (folderDlgRef.ShowBrowser() == DialogResult.OK)
+			if (folderDlg.ShowBrowser() == DialogResult.OK)
 			{
-				sPath = folderDlgRef.Path;
+				sPath = folderDlg.Path;
 				RichTextBox1.Text = sPath;
 				Button4.Enabled = true;
 				// Clears the log from a previous run so it only ever shows files from the folder
 				// just picked.
 				ListBox1.Items.Clear();
 			}
-			folderDlgRef = null;
 		}
 
 		private void Button4_Click(System.Object sender, System.EventArgs e)

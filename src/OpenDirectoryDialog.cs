@@ -39,19 +39,16 @@ namespace BCMPFileCheckerFixer
 
             // The same browser instance is reused on every call, so Description is reapplied each
             // time in case it changed since the last call.
-            FolderBrowser oFolder = fb;
-            oFolder.Description = _Description;
-            oFolder.StartLocation = FolderNameEditor.FolderBrowserFolder.MyComputer;
-            
+            fb.Description = _Description;
+            fb.StartLocation = FolderNameEditor.FolderBrowserFolder.MyComputer;
 
-
-            result = oFolder.ShowDialog();
+            result = fb.ShowDialog();
 
             // Clearing the path on cancel keeps a stale folder from an earlier pick from being
             // read as the new choice.
             if (result == DialogResult.OK)
             {
-                _Path = oFolder.DirectoryPath;
+                _Path = fb.DirectoryPath;
             }
             else
             {
