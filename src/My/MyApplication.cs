@@ -1,5 +1,5 @@
 namespace BCMPFileCheckerFixer.My
-{ // MyApplication
+{
     
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
@@ -11,14 +11,8 @@ namespace BCMPFileCheckerFixer.My
         [global::System.STAThreadAttribute()]
         internal static void Main(string[] Args)
         {
-            try
-            {
-                // Must run before any window is created, or Windows Forms throws.
-                global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(UseCompatibleTextRendering);
-            }
-            finally
-            {
-            }
+            // Must run before any window is created, or Windows Forms throws.
+            global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(UseCompatibleTextRendering);
             global::BCMPFileCheckerFixer.My.MyProject.Application.Run(Args);
         }
         

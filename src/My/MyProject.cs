@@ -142,11 +142,8 @@ namespace BCMPFileCheckerFixer.My
                     }
                     catch (System.Reflection.TargetInvocationException ex) when (SetProjectError(ex) && ex.InnerException != null)
                     {
-                        string resourceMessageName = "WinForms_SeeInnerException";
-                        string[] messageArgs = new string[] {
-                                ex.InnerException.Message};
-                        string resourceString = global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(resourceMessageName, messageArgs);
-                        throw new System.InvalidOperationException(resourceString, ex.InnerException);
+                        throw new System.InvalidOperationException(Utils.GetResourceString("WinForms_SeeInnerException", new string[] {
+                                ex.InnerException.Message}), ex.InnerException);
                     }
                     finally
                     {
