@@ -6,7 +6,6 @@ namespace BCMPFileCheckerFixer.My
     using System.Windows.Forms;
     using global::Microsoft.VisualBasic;
     using System.Collections;
-    using System.Runtime.CompilerServices;
     using global::Microsoft.VisualBasic.CompilerServices;
 
     [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
@@ -176,9 +175,7 @@ namespace BCMPFileCheckerFixer.My
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
             public override bool Equals(object o)
             {
-                // GetObjectValue copies a boxed value type, so Equals keeps VB value semantics for
-                // boxed values.
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
             
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -224,7 +221,7 @@ namespace BCMPFileCheckerFixer.My
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
             public override bool Equals(object o)
             {
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
             
             [global::System.Diagnostics.DebuggerHiddenAttribute()]

@@ -1,8 +1,5 @@
 namespace BCMPFileCheckerFixer.My
 {
-    using System.Runtime.CompilerServices;
-    using global::Microsoft.VisualBasic.CompilerServices;
-
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
     internal sealed class MySettings : global::System.Configuration.ApplicationSettingsBase
@@ -13,7 +10,7 @@ namespace BCMPFileCheckerFixer.My
         /// </summary>
         private static bool addedHandler;
 
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         /// <summary>
         /// The settings instance is wrapped so that property reads and writes are synchronized
@@ -45,7 +42,6 @@ namespace BCMPFileCheckerFixer.My
                 // handler twice.
                 if (!addedHandler)
                 {
-                    ObjectFlowControl.CheckForSyncLockOnValueType(addedHandlerLockObject);
                     global::System.Threading.Monitor.Enter(addedHandlerLockObject);
                     try
                     {
