@@ -368,7 +368,7 @@ namespace BCMPFileCheckerFixer
 				// "a.Disabled.Disabled" becomes "a", and the file is renamed to "a.py".
 				string sListFile = myDisabledFile.Name.Replace(".Disabled", "");
 				string sFilePath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.Name;
-				string sNewPath = myDisabledFile.DirectoryName + "\\" + myDisabledFile.Name.Replace(".Disabled", "");
+				string sNewPath = myDisabledFile.DirectoryName + "\\" + sListFile;
 				ListBox1.Items.Add(sListFile);
 				// This throws if the target name already exists or the file is locked, which stops
 				// the loop with earlier files already renamed.
